@@ -1059,9 +1059,10 @@ namespace WindowsGame1
                 // rows 45..88 and the frame in rows 0..43. Each 44-pixel band is drawn into a
                 // 22-pixel-high rectangle, so it is squeezed to half height.
                 spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, FBar.Width, 22), new Rectangle(0, 45, FBar.Width, 44), Color.Gray);
-                // Fill width is FBar.Width × point1 / 100, so 50 points gives half the width. The
-                // d suffix forces floating-point division; with integers, 50 / 100 would give 0.
-                spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, (int)(FBar.Width * (point1 / 100d)), 22), new Rectangle(0, 45, FBar.Width, 44), Color.Green);
+                // Fill width is FBar.Width × point1 / 1500, the player bars' scale, so 750 points
+                // gives half the width. The d suffix forces floating-point division; with
+                // integers, 750 / 1500 would give 0.
+                spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, (int)(FBar.Width * (point1 / 1500d)), 22), new Rectangle(0, 45, FBar.Width, 44), Color.Green);
                 spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, FBar.Width, 22), new Rectangle(0, 0, FBar.Width, 44), Color.White);
 
                 // Scaled 2× and centred on final by using fontOringf as the origin.

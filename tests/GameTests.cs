@@ -207,6 +207,14 @@ namespace WindowsGame1.Tests
             Assert.Equal(1, (int)Field("pf"));
             Assert.Equal(new Vector2(400, 60), Sprite("touchSprite").SGposition);
             Assert.Equal(new Vector2(500, 50), Sprite("touchSprite2").SGposition);
+
+            // The final bar, 300 wide from x 250 at row 256, fills by 550 / 1500 up to x 360.
+            typeof(Game1).GetMethod("Draw", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, new object[] { new GameTime() });
+            var band = new Color[800];
+            game.GraphicsDevice.GetBackBufferData(new Rectangle(0, 259, 800, 1), band, 0, 800);
+            Assert.Equal(Color.Green, band[355]);
+            Assert.Equal(Color.Gray, band[365]);
+            Assert.Equal(Color.CornflowerBlue, band[650]);
         }
 
         [Fact]
