@@ -1145,7 +1145,7 @@ namespace WindowsGame1
             {
                 spriteBatch.Draw(NG, PosB16, Color.White);
             }
-            Vector2 PosB13 = new Vector2(35,  325);
+            Vector2 PosB13 = new Vector2(30,  325);
             if (t[2] != 0)
                 spriteBatch.Draw(golden, PosB13, Color.White);
             else
@@ -1222,7 +1222,7 @@ namespace WindowsGame1
             {
                 spriteBatch.Draw(NG, PosBba, Color.White);
             }
-            Vector2 PosB162 = new Vector2(275,  500);
+            Vector2 PosB162 = new Vector2(270,  500);
             if (t[13] != 0)
                 spriteBatch.Draw(golden, PosB162, Color.White);
             else
@@ -1258,7 +1258,7 @@ namespace WindowsGame1
             {
                 spriteBatch.Draw(NG, PosBb22, Color.White);
             }
-            Vector2 PosB21 = new Vector2(346,  540);
+            Vector2 PosB21 = new Vector2(345,  540);
             if (t[18] != 0)
                 spriteBatch.Draw(golden, PosB21, Color.Red);
             else
