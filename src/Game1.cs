@@ -1044,9 +1044,8 @@ namespace WindowsGame1
             // Centre of the viewport, raised 20 pixels.
             Vector2 final = new Vector2((graphics.GraphicsDevice.Viewport.Width / 2), (graphics.GraphicsDevice.Viewport.Height / 2) - 20);
 
-            // Each batch draws only when it is ended. They end in the order f, main, 1, 2, so the
-            // final bar and win text lie underneath the maze and the player 2 bar is drawn on top
-            // of everything.
+            // Each batch draws only when it is ended. They end in the order main, 1, 2, f, so the
+            // final bar and win text are drawn on top of everything.
             spriteBatchf.Begin();
             if (total >= 750)
             {
@@ -1307,10 +1306,10 @@ namespace WindowsGame1
             spriteBatch2.DrawString(Font2, s, second_score, Color.White, 0, fontOrings, 1f, SpriteEffects.None, 0.5f);
             // End order sets the layering, as described where spriteBatchf begins. Changing it
             // would change which elements appear on top.
-            spriteBatchf.End();
             spriteBatch.End();
             spriteBatch1.End();
             spriteBatch2.End();
+            spriteBatchf.End();
 
             base.Draw(gameTime);
         }
