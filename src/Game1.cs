@@ -196,67 +196,67 @@ namespace WindowsGame1
             NG = Content.Load<Texture2D>("nogold");
 
             //Position de départ
-            touchSprite = new SpriteClass(SG, new Vector2(35, 70), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
+            touchSprite = new SpriteClass(SG, new Vector2(35, 70), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
             touchSprite.SGvelocity = new Vector2(2, 2);
-            touchSprite2 = new SpriteClass(SG2, new Vector2(730, 20), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
+            touchSprite2 = new SpriteClass(SG2, new Vector2(730, 20), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
             touchSprite2.SGvelocity = new Vector2(2, 2);
             // Collision copies of the maze bricks. Each position here must match the hard-coded
             // position used for the same brick in Draw, or what is seen and what is hit will
             // differ.
-            LBB1x20 = new SpriteClass(B1x20, new Vector2(0,  0), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RBB1x20 = new SpriteClass(B1x20, new Vector2(770, 0), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BB3x2_1 = new SpriteClass(Bb3x2, new Vector2(220, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BB3x2_2 = new SpriteClass(Bb3x2, new Vector2(400, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BB2x3 = new SpriteClass(Bb2x3, new Vector2(280, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BBb3x1 = new SpriteClass(B3x1, new Vector2(470, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BBb3x1_2 = new SpriteClass(B3x1, new Vector2(500, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BBb3x1_3 = new SpriteClass(B3x1, new Vector2(530, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            BB1x4 = new SpriteClass(Bb1x4, new Vector2(250, 35), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBB1x1 = new SpriteClass(Bb, new Vector2(66, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBB1x1_1 = new SpriteClass(Bb, new Vector2(66, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb1x2_1 = new SpriteClass(B1x2, new Vector2(164, 430), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb1x2_2 = new SpriteClass(B1x2, new Vector2(164, 460), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb1x6 = new SpriteClass(B1x6, new Vector2(164, 535), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));            
-            LDBBb1x5 = new SpriteClass(B1x5, new Vector2(30, 360), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb1x1 = new SpriteClass(B, new Vector2(140, 290), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb3x1 = new SpriteClass(B3x1, new Vector2(190, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb2x1_1 = new SpriteClass(B1x2, new Vector2(30, 290), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb2x1_2 = new SpriteClass(B1x2, new Vector2(30, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb2x1_3 = new SpriteClass(B1x2, new Vector2(130, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LDBBb2x1_4 = new SpriteClass(B1x2, new Vector2(80, 220), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
+            LBB1x20 = new SpriteClass(B1x20, new Vector2(0,  0), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RBB1x20 = new SpriteClass(B1x20, new Vector2(770, 0), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BB3x2_1 = new SpriteClass(Bb3x2, new Vector2(220, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BB3x2_2 = new SpriteClass(Bb3x2, new Vector2(400, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BB2x3 = new SpriteClass(Bb2x3, new Vector2(280, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BBb3x1 = new SpriteClass(B3x1, new Vector2(470, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BBb3x1_2 = new SpriteClass(B3x1, new Vector2(500, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BBb3x1_3 = new SpriteClass(B3x1, new Vector2(530, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            BB1x4 = new SpriteClass(Bb1x4, new Vector2(250, 35), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBB1x1 = new SpriteClass(Bb, new Vector2(66, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBB1x1_1 = new SpriteClass(Bb, new Vector2(66, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb1x2_1 = new SpriteClass(B1x2, new Vector2(164, 430), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb1x2_2 = new SpriteClass(B1x2, new Vector2(164, 460), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb1x6 = new SpriteClass(B1x6, new Vector2(164, 535), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));            
+            LDBBb1x5 = new SpriteClass(B1x5, new Vector2(30, 360), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb1x1 = new SpriteClass(B, new Vector2(140, 290), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb3x1 = new SpriteClass(B3x1, new Vector2(190, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb2x1_1 = new SpriteClass(B1x2, new Vector2(30, 290), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb2x1_2 = new SpriteClass(B1x2, new Vector2(30, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb2x1_3 = new SpriteClass(B1x2, new Vector2(130, 150), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LDBBb2x1_4 = new SpriteClass(B1x2, new Vector2(80, 220), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
 
-            LUBB1x1_1 = new SpriteClass(Bb, new Vector2(140, 50), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            LUBB1x1_2 = new SpriteClass(Bb, new Vector2(30, 0), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBB1x1_1 = new SpriteClass(Bb, new Vector2(564, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBB1x1_2 = new SpriteClass(Bb, new Vector2(564, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBB1x1_3 = new SpriteClass(Bb, new Vector2(665, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBB1x1_4 = new SpriteClass(Bb, new Vector2(665, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBBb1x5 = new SpriteClass(B1x5, new Vector2(380, 535), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RDBBb1x6 = new SpriteClass(B1x6, new Vector2(594, 372), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RUBB3x2 = new SpriteClass(Bb3x2, new Vector2(600, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            RUBBb1x6 = new SpriteClass(B1x6, new Vector2(594, 63), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
+            LUBB1x1_1 = new SpriteClass(Bb, new Vector2(140, 50), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            LUBB1x1_2 = new SpriteClass(Bb, new Vector2(30, 0), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBB1x1_1 = new SpriteClass(Bb, new Vector2(564, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBB1x1_2 = new SpriteClass(Bb, new Vector2(564, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBB1x1_3 = new SpriteClass(Bb, new Vector2(665, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBB1x1_4 = new SpriteClass(Bb, new Vector2(665, 436), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBBb1x5 = new SpriteClass(B1x5, new Vector2(380, 535), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RDBBb1x6 = new SpriteClass(B1x6, new Vector2(594, 372), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RUBB3x2 = new SpriteClass(Bb3x2, new Vector2(600, 135), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            RUBBb1x6 = new SpriteClass(B1x6, new Vector2(594, 63), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
 
             // G1..G15 score 50 each, G16..G18 swap the two players, and G19 hides the rival. The
             // order matters because Update tests them by number.
-            G1 = new SpriteClass(golden, new Vector2(132, 450), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G2 = new SpriteClass(golden, new Vector2(30, 325), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G3 = new SpriteClass(golden, new Vector2(30, 450), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G4 = new SpriteClass(golden, new Vector2(200, 20), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G5 = new SpriteClass(golden, new Vector2(140, 260), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G6 = new SpriteClass(golden, new Vector2(270, 270), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G7 = new SpriteClass(golden, new Vector2(500, 100), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G8 = new SpriteClass(golden, new Vector2(475, 228), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G9 = new SpriteClass(golden, new Vector2(650, 100), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G10 = new SpriteClass(golden, new Vector2(620, 335), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G11 = new SpriteClass(golden, new Vector2(735, 250), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G12 = new SpriteClass(golden, new Vector2(633, 435), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G13 = new SpriteClass(golden, new Vector2(270, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G14 = new SpriteClass(golden, new Vector2(475, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G15 = new SpriteClass(golden, new Vector2(360, 380), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G16 = new SpriteClass(golden, new Vector2(240, 180), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G17 = new SpriteClass(golden, new Vector2(550, 280), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G18 = new SpriteClass(golden, new Vector2(345, 540), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
-            G19 = new SpriteClass(golden, new Vector2(360, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, (float)graphics.GraphicsDevice.Viewport.Height));
+            G1 = new SpriteClass(golden, new Vector2(132, 450), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G2 = new SpriteClass(golden, new Vector2(30, 325), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G3 = new SpriteClass(golden, new Vector2(30, 450), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G4 = new SpriteClass(golden, new Vector2(200, 20), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G5 = new SpriteClass(golden, new Vector2(140, 260), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G6 = new SpriteClass(golden, new Vector2(270, 270), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G7 = new SpriteClass(golden, new Vector2(500, 100), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G8 = new SpriteClass(golden, new Vector2(475, 228), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G9 = new SpriteClass(golden, new Vector2(650, 100), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G10 = new SpriteClass(golden, new Vector2(620, 335), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G11 = new SpriteClass(golden, new Vector2(735, 250), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G12 = new SpriteClass(golden, new Vector2(633, 435), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G13 = new SpriteClass(golden, new Vector2(270, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G14 = new SpriteClass(golden, new Vector2(475, 500), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G15 = new SpriteClass(golden, new Vector2(360, 380), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G16 = new SpriteClass(golden, new Vector2(240, 180), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G17 = new SpriteClass(golden, new Vector2(550, 280), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G18 = new SpriteClass(golden, new Vector2(345, 540), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
+            G19 = new SpriteClass(golden, new Vector2(360, 300), new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height));
 
         }
 
