@@ -587,8 +587,7 @@ namespace WindowsGame1
                 // A temporary copy is needed because the first assignment overwrites player 1's
                 // position. Only positions are swapped: each player keeps its own velocity and
                 // state.
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite.SGposition;
+                Vector2 Sgtemporarily = touchSprite.SGposition;
                 touchSprite.SGposition = touchSprite2.SGposition;
                 touchSprite2.SGposition = Sgtemporarily;
                 change_position.Play();
@@ -598,8 +597,7 @@ namespace WindowsGame1
             {
                 G17.SGposition = new Vector2(2000, 2000);
                 t[17] = 0;
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite.SGposition;
+                Vector2 Sgtemporarily = touchSprite.SGposition;
                 touchSprite.SGposition = touchSprite2.SGposition;
                 touchSprite2.SGposition = Sgtemporarily;
                 change_position.Play();
@@ -608,8 +606,7 @@ namespace WindowsGame1
             {
                 G18.SGposition = new Vector2(2000, 2000);
                 t[18] = 0;
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite.SGposition;
+                Vector2 Sgtemporarily = touchSprite.SGposition;
                 touchSprite.SGposition = touchSprite2.SGposition;
                 touchSprite2.SGposition = Sgtemporarily;
                 change_position.Play();
@@ -925,8 +922,7 @@ namespace WindowsGame1
             {
                 G16.SGposition = new Vector2(2000, 2000);
                 t[16] = 0;                
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite2.SGposition;
+                Vector2 Sgtemporarily = touchSprite2.SGposition;
                 touchSprite2.SGposition = touchSprite.SGposition;
                 // Swap seen from player 2's side. The result is the same as player 1's swap.
                 touchSprite.SGposition = Sgtemporarily;
@@ -936,8 +932,7 @@ namespace WindowsGame1
             {
                 G17.SGposition = new Vector2(2000, 2000);
                 t[17] = 0;
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite2.SGposition;
+                Vector2 Sgtemporarily = touchSprite2.SGposition;
                 touchSprite2.SGposition = touchSprite.SGposition;
                 touchSprite.SGposition = Sgtemporarily;
                 change_position.Play();
@@ -946,8 +941,7 @@ namespace WindowsGame1
             {
                 G18.SGposition = new Vector2(2000, 2000);
                 t[18] = 0;
-                Vector2 Sgtemporarily = new Vector2(0, 0);               
-                Sgtemporarily = touchSprite2.SGposition;
+                Vector2 Sgtemporarily = touchSprite2.SGposition;
                 touchSprite2.SGposition = touchSprite.SGposition;
                 touchSprite.SGposition = Sgtemporarily;
                 change_position.Play();
