@@ -1131,140 +1131,140 @@ namespace WindowsGame1
             // Each coin is drawn at a fixed spot as gold while its t[] flag is 1 and as the empty
             // texture once taken. Because of this, the coin sprite's off-screen position never
             // affects the picture.
-            Vector2 PosB16 = new Vector2(132,  450);
+            Vector2 PosG1 = new Vector2(132,  450);
             if (t[1] != 0)
-                spriteBatch.Draw(golden, PosB16, Color.White);
+                spriteBatch.Draw(golden, PosG1, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB16, Color.White);
+                spriteBatch.Draw(NG, PosG1, Color.White);
             }
-            Vector2 PosB13 = new Vector2(30,  325);
+            Vector2 PosG2 = new Vector2(30,  325);
             if (t[2] != 0)
-                spriteBatch.Draw(golden, PosB13, Color.White);
+                spriteBatch.Draw(golden, PosG2, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB13, Color.White);
+                spriteBatch.Draw(NG, PosG2, Color.White);
             }
-            Vector2 PosB15 = new Vector2(30,  450);
+            Vector2 PosG3 = new Vector2(30,  450);
             if (t[3] != 0)
-                spriteBatch.Draw(golden, PosB15, Color.White);
+                spriteBatch.Draw(golden, PosG3, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB15, Color.White);
+                spriteBatch.Draw(NG, PosG3, Color.White);
             }
-            Vector2 PosB11 = new Vector2(200,  20);
+            Vector2 PosG4 = new Vector2(200,  20);
             if (t[4] != 0)
-                spriteBatch.Draw(golden, PosB11, Color.White);
+                spriteBatch.Draw(golden, PosG4, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB11, Color.White);
+                spriteBatch.Draw(NG, PosG4, Color.White);
             }
-            Vector2 PosB19 = new Vector2(140,  260);
+            Vector2 PosG5 = new Vector2(140,  260);
             if (t[5] != 0)
-                spriteBatch.Draw(golden, PosB19, Color.White);
+                spriteBatch.Draw(golden, PosG5, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB19, Color.White);
+                spriteBatch.Draw(NG, PosG5, Color.White);
             }
-            Vector2 PosB12a1 = new Vector2(270,  270);
+            Vector2 PosG6 = new Vector2(270,  270);
             if (t[6] != 0)
-                spriteBatch.Draw(golden, PosB12a1, Color.White);
+                spriteBatch.Draw(golden, PosG6, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB12a1, Color.White);
+                spriteBatch.Draw(NG, PosG6, Color.White);
             }
-            Vector2 PosB8 = new Vector2(500,  100);
+            Vector2 PosG7 = new Vector2(500,  100);
             if (t[7] != 0)
-                spriteBatch.Draw(golden, PosB8, Color.White);
+                spriteBatch.Draw(golden, PosG7, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB8, Color.White);
+                spriteBatch.Draw(NG, PosG7, Color.White);
             }
-            Vector2 PosB7 = new Vector2(475,  228);
+            Vector2 PosG8 = new Vector2(475,  228);
             if (t[8] != 0)
-                spriteBatch.Draw(golden, PosB7, Color.White);
+                spriteBatch.Draw(golden, PosG8, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB7, Color.White);
+                spriteBatch.Draw(NG, PosG8, Color.White);
             }
-            Vector2 PosBb3 = new Vector2(650,  100);
+            Vector2 PosG9 = new Vector2(650,  100);
             if (t[9] != 0)
-                spriteBatch.Draw(golden, PosBb3, Color.White);
+                spriteBatch.Draw(golden, PosG9, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBb3, Color.White);
+                spriteBatch.Draw(NG, PosG9, Color.White);
             }
-            Vector2 PosBb1x43 = new Vector2(620,  335);
+            Vector2 PosG10 = new Vector2(620,  335);
             if (t[10] != 0)
-                spriteBatch.Draw(golden, PosBb1x43, Color.White);
+                spriteBatch.Draw(golden, PosG10, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBb1x43, Color.White);
+                spriteBatch.Draw(NG, PosG10, Color.White);
             }
-            Vector2 PosBb1x44 = new Vector2(735,  250);
+            Vector2 PosG11 = new Vector2(735,  250);
             if (t[11] != 0)
-                spriteBatch.Draw(golden, PosBb1x44, Color.White);
+                spriteBatch.Draw(golden, PosG11, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBb1x44, Color.White);
+                spriteBatch.Draw(NG, PosG11, Color.White);
             }
-            Vector2 PosBba = new Vector2(633,  435);
+            Vector2 PosG12 = new Vector2(633,  435);
             if (t[12] != 0)
-                spriteBatch.Draw(golden, PosBba, Color.White);
+                spriteBatch.Draw(golden, PosG12, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBba, Color.White);
+                spriteBatch.Draw(NG, PosG12, Color.White);
             }
-            Vector2 PosB162 = new Vector2(270,  500);
+            Vector2 PosG13 = new Vector2(270,  500);
             if (t[13] != 0)
-                spriteBatch.Draw(golden, PosB162, Color.White);
+                spriteBatch.Draw(golden, PosG13, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosB162, Color.White);
+                spriteBatch.Draw(NG, PosG13, Color.White);
             }
-            Vector2 PosBb3x12a = new Vector2(475,  500);
+            Vector2 PosG14 = new Vector2(475,  500);
             if (t[14] != 0)
-                spriteBatch.Draw(golden, PosBb3x12a, Color.White);
+                spriteBatch.Draw(golden, PosG14, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBb3x12a, Color.White);
+                spriteBatch.Draw(NG, PosG14, Color.White);
             }
-            Vector2 PosBb3x122 = new Vector2(360,  380);
+            Vector2 PosG15 = new Vector2(360,  380);
             if (t[15] != 0)
-                spriteBatch.Draw(golden, PosBb3x122, Color.White);
+                spriteBatch.Draw(golden, PosG15, Color.White);
             else
             {
-                spriteBatch.Draw(NG, PosBb3x122, Color.White);
+                spriteBatch.Draw(NG, PosG15, Color.White);
             }
-            Vector2 PosBb3x11 = new Vector2(240,  180);
+            Vector2 PosG16 = new Vector2(240,  180);
             // Swap coins G16..G18 are tinted red so they can be told apart from the scoring coins.
             if (t[16] != 0)
-                spriteBatch.Draw(golden, PosBb3x11, Color.Red);
+                spriteBatch.Draw(golden, PosG16, Color.Red);
             else
             {
-                spriteBatch.Draw(NG, PosBb3x11, Color.White);
+                spriteBatch.Draw(NG, PosG16, Color.White);
             }
-            Vector2 PosBb22 = new Vector2(550,  280);
+            Vector2 PosG17 = new Vector2(550,  280);
             if (t[17] != 0)
-                spriteBatch.Draw(golden, PosBb22, Color.Red);
+                spriteBatch.Draw(golden, PosG17, Color.Red);
             else
             {
-                spriteBatch.Draw(NG, PosBb22, Color.White);
+                spriteBatch.Draw(NG, PosG17, Color.White);
             }
-            Vector2 PosB21 = new Vector2(345,  540);
+            Vector2 PosG18 = new Vector2(345,  540);
             if (t[18] != 0)
-                spriteBatch.Draw(golden, PosB21, Color.Red);
+                spriteBatch.Draw(golden, PosG18, Color.Red);
             else
             {
-                spriteBatch.Draw(NG, PosB21, Color.White);
+                spriteBatch.Draw(NG, PosG18, Color.White);
             }
-            Vector2 Multiplier = new Vector2(360,  300);
+            Vector2 PosG19 = new Vector2(360,  300);
             // The hiding coin G19 gets its own tint.
             if (t[19] != 0)
-                spriteBatch.Draw(golden, Multiplier, Color.PaleVioletRed);
+                spriteBatch.Draw(golden, PosG19, Color.PaleVioletRed);
             else
             {
-                spriteBatch.Draw(NG, Multiplier, Color.White);
+                spriteBatch.Draw(NG, PosG19, Color.White);
             }
             // A hidden player is drawn with the empty-coin texture instead of its own, but it
             // keeps moving and colliding as before.
