@@ -1022,15 +1022,15 @@ namespace WindowsGame1
             graphics.GraphicsDevice.Clear(Color.CornflowerBlue);
 
             //Pour les lignes
-            string line = "P1:" + Convert.ToString(point1) + "point";
-            string s = "P2:" + Convert.ToString(point2) + "point";
+            string line1 = "P1:" + Convert.ToString(point1) + "point";
+            string line2 = "P2:" + Convert.ToString(point2) + "point";
             // Built every frame but drawn only once total reaches 750.
-            string f = "P" + pf + " Win!!";
+            string linef = "P" + pf + " Win!!";
             // Half of the measured size, used as the DrawString origin so each string is centred
             // on its position rather than hanging from its top-left corner.
-            Vector2 fontOring = Font1.MeasureString(line) / 2;
-            Vector2 fontOrings = Font2.MeasureString(s) / 2;
-            Vector2 fontOringf = Fontf.MeasureString(f) / 2;
+            Vector2 fontOrigin1 = Font1.MeasureString(line1) / 2;
+            Vector2 fontOrigin2 = Font2.MeasureString(line2) / 2;
+            Vector2 fontOriginf = Fontf.MeasureString(linef) / 2;
 
             //Position des lignes
             Vector2 first_score = new Vector2(270, 450);
@@ -1058,8 +1058,8 @@ namespace WindowsGame1
                 spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, (int)(FBar.Width * (point1 / 1500d)), 22), new Rectangle(0, 45, FBar.Width, 44), Color.Green);
                 spriteBatchf.Draw(FBar, new Rectangle(FBarX - FBar.Width / 2, FBarY - FBar.Height / 2, FBar.Width, 22), new Rectangle(0, 0, FBar.Width, 44), Color.White);
 
-                // Scaled 2× and centred on final by using fontOringf as the origin.
-                spriteBatchf.DrawString(Fontf, f, final, Color.Red, 0, fontOringf, 2f, SpriteEffects.None, 0.0f);
+                // Scaled 2× and centred on final by using fontOriginf as the origin.
+                spriteBatchf.DrawString(Fontf, linef, final, Color.Red, 0, fontOriginf, 2f, SpriteEffects.None, 0.0f);
 
             }
             // Maze bricks are drawn at fixed coordinates that mirror the collision sprites created
@@ -1287,7 +1287,7 @@ namespace WindowsGame1
             spriteBatch1.Draw(pBar, new Rectangle(270 - pBar.Width / 2, 500 - pBar.Height / 2, pBar.Width, 22), new Rectangle(0, 0, pBar.Width, 44), Color.White);
 
             //StrigDraw
-            spriteBatch1.DrawString(Font1, line, first_score, Color.White, 0, fontOring, 1f, SpriteEffects.None, 0.5f);
+            spriteBatch1.DrawString(Font1, line1, first_score, Color.White, 0, fontOrigin1, 1f, SpriteEffects.None, 0.5f);
 
             spriteBatch2.Begin();
 
@@ -1297,7 +1297,7 @@ namespace WindowsGame1
             spriteBatch2.Draw(pBar, new Rectangle(500 - pBar.Width / 2, 300 - pBar.Height / 2, (int)(pBar.Width * (point2 / 1500d)), 22), new Rectangle(0, 45, pBar.Width, 44), Color.Green);
             spriteBatch2.Draw(pBar, new Rectangle(500 - pBar.Width / 2, 300 - pBar.Height / 2, pBar.Width, 22), new Rectangle(0, 0, pBar.Width, 44), Color.White);
             //StrigDraw
-            spriteBatch2.DrawString(Font2, s, second_score, Color.White, 0, fontOrings, 1f, SpriteEffects.None, 0.5f);
+            spriteBatch2.DrawString(Font2, line2, second_score, Color.White, 0, fontOrigin2, 1f, SpriteEffects.None, 0.5f);
             // End order sets the layering, as described where spriteBatchf begins. Changing it
             // would change which elements appear on top.
             spriteBatch.End();
